@@ -16,6 +16,10 @@ public class facesweath : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        if (!prey)
+        {
+            face = false;
+        }
         if (Input.GetKeyDown(KeyCode.X) && face==true)
         {
             player.gameObject.transform.localScale = new Vector3(5.2f, 5.2f, 5.2f);

@@ -74,6 +74,7 @@ public class GameObject : Object
     }
     public GameObject gameObject => this;
     public Transform transform => GetComponent<Transform>();
+    public static implicit operator bool(GameObject o) => Engine.live.Contains(o);
     public T GetComponent<T>() => parts.OfType<T>().FirstOrDefault();
     public T AddComponent<T>() where T : Component, new()
     {
