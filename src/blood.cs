@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 public class blood : MonoBehaviour
 {
-    public int time_now = 100;
+    public int time_now = time_int;
     public const int time_int = 100;
     public RectTransform HealthBar;
     // Start is called before the first frame update
