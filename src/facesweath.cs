@@ -22,7 +22,7 @@ public class facesweath : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.X) && face==true)
         {
-            player.gameObject.transform.localScale = new Vector3(5.2f, 5.2f, 5.2f);
+            player.transform.localScale = new Vector3(5.2f, 5.2f, 5.2f);
             Debug.Log("123");
             _audio.Play();
         }

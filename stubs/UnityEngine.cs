@@ -72,7 +72,6 @@ public class GameObject : Object
         AddComponent<Transform>();
         Engine.live.Add(this);
     }
-    public GameObject gameObject => this;
     public Transform transform => GetComponent<Transform>();
     public static implicit operator bool(GameObject o) => Engine.live.Contains(o);
     public T GetComponent<T>() => parts.OfType<T>().FirstOrDefault();
