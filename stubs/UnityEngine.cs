@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: only what src/ and play/ call. It draws and plays nothing.
 using System.Reflection;
-using N = System.Numerics;
+using Numerics = System.Numerics;
 
 namespace UnityEngine;
 
@@ -15,7 +15,7 @@ public struct Vector2
 
 public struct Vector3
 {
-    internal N.Vector3 v;
+    internal Numerics.Vector3 v;
     public Vector3(float x, float y, float z) { v = new(x, y, z); }
     public static Vector3 operator +(Vector3 a, Vector3 b) => new() { v = a.v + b.v };
     public override string ToString() => Engine.Format(v.X, v.Y, v.Z);
@@ -23,10 +23,10 @@ public struct Vector3
 
 public struct Quaternion
 {
-    internal N.Quaternion q;
+    internal Numerics.Quaternion q;
     // Degrees; about z, then x, then y.
-    public static Quaternion Euler(float x, float y, float z) => new() { q = N.Quaternion.CreateFromYawPitchRoll(y * MathF.PI / 180, x * MathF.PI / 180, z * MathF.PI / 180) };
-    public static Vector3 operator *(Quaternion r, Vector3 v) => new() { v = N.Vector3.Transform(v.v, r.q) };
+    public static Quaternion Euler(float x, float y, float z) => new() { q = Numerics.Quaternion.CreateFromYawPitchRoll(y * MathF.PI / 180, x * MathF.PI / 180, z * MathF.PI / 180) };
+    public static Vector3 operator *(Quaternion r, Vector3 v) => new() { v = Numerics.Vector3.Transform(v.v, r.q) };
     public override string ToString() => Engine.Format(q.X, q.Y, q.Z, q.W);
 }
 
